@@ -401,6 +401,8 @@ namespace fendavia.MOVESDataImport
                 RollingTermA = pSourceUseType.RollingTermA;
                 RotatingTermB = pSourceUseType.RotatingTermB;
                 DragTermC = pSourceUseType.DragTermC;
+                SourceMass = pSourceUseType.SourceMass;
+                FixedMassFactor = pSourceUseType.FixedMassFactor;
                 DayID = iDayID;
                 CountyID = iCountyID;
                 ZoneID = iZoneID;

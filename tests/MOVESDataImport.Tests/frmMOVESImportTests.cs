@@ -84,5 +84,71 @@ namespace fendavia.MOVESDataImport.Tests
             ((Button)oFrm.CancelButton).PerformClick();
             Assert.True(oFrm.IsDisposed);
         }
+
+        static frmMOVESImport ImportForm(string sTrajectory, out string sFolder)
+        {
+            sFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            File.WriteAllText(Path.Combine(sFolder, "traj.csv"),
+                "Link,Descr,VehID,Time,Speed,Accel,Grade,LinkLength,SourceTypeID,RoadTypeID\n" + sTrajectory);
+            frmMOVESImport oFrm = new frmMOVESImport(msAppPath);
+            oFrm.ImportFilename = Path.Combine(sFolder, "traj.csv");
+            oFrm.ExportFolder = sFolder;
+            oFrm.ExportBasename = "run";
+            oFrm.Show();
+            return oFrm;
+        }
+
+        [Fact]
+        public void Import_WritesLinkHourAndOPModeFiles()
+        {
+            string sFolder;
+            frmMOVESImport oFrm = ImportForm(
+                // hour 1, link 1: a passenger car idling, accelerating twice, braking; a truck cruising
+                "1,Main St,1,0,0,0,0,0.5,21,4\n" +
+                "1,Main St,1,1,10,2,0,0.5,21,4\n" +
+                "1,Main St,1,2,10,2,0,0.5,21,4\n" +
+                "1,Main St,1,3,40,-4,0,0.5,21,4\n" +
+                "1,Main St,2,10,60,0.5,3,0.5,62,4\n" +
+                "1,Main St,2,11,60,0.5,3,0.5,62,4\n" +
+                // hour 2, link 2
+                "2,Elm St,1,3600,10,2,2,0.25,21,5\n", out sFolder);
+            ListBox lbxPollutantProcess = Find<ListBox>(oFrm, "lbxPollutantProcess");
+            lbxPollutantProcess.ClearSelected();
+            foreach (ListItem oI in lbxPollutantProcess.Items.Cast<ListItem>().Where(oI => oI.ID == 101 || oI.ID == 201).ToList())
+            {
+                lbxPollutantProcess.SelectedItems.Add(oI);
+            }
+
+            List<string> aTexts = CloseMessageBoxes(() => ((Button)oFrm.AcceptButton).PerformClick());
+
+            Assert.Equal(new[] { "Import file '" + oFrm.ImportFilename + "' successfully exported" }, aTexts);
+            string sHeader = "linkID,countyID,zoneID,roadTypeID,linkLength,linkVolume,linkAvgSpeed,linkDescription,linkAvgGrade";
+            Assert.Equal(new[] { sHeader, "1,6073,60730,4,0.5,2,30,Main St,1" }, File.ReadAllLines(Path.Combine(sFolder, "LINK_HOUR_run_HOUR1.csv")));
+            Assert.Equal(new[] { sHeader, "2,6073,60730,5,0.25,1,10,Elm St,2" }, File.ReadAllLines(Path.Combine(sFolder, "LINK_HOUR_run_HOUR2.csv")));
+            string[] aOPMode = File.ReadAllLines(Path.Combine(sFolder, "OP_MODE_run_SHORT.csv"));
+            Assert.Equal("sourceTypeID,hourDayID,linkID,polProcessID,opModeID,opModeFraction", aOPMode[0]);
+            List<string> aExpected = new List<string>();
+            foreach (int iPolProcessID in new[] { 101, 201 })
+            {
+                aExpected.Add("21,15,1," + iPolProcessID + ",0,0.25");
+                aExpected.Add("21,15,1," + iPolProcessID + ",1,0.25");
+                aExpected.Add("21,15,1," + iPolProcessID + ",13,0.5");
+                aExpected.Add("62,15,1," + iPolProcessID + ",37,1");
+                aExpected.Add("21,25,2," + iPolProcessID + ",13,1");
+            }
+            Assert.Equal(aExpected.OrderBy(s => s), aOPMode.Skip(1).OrderBy(s => s));
+        }
+
+        [Fact]
+        public void Import_BadLineIsReportedWithItsNumber()
+        {
+            string sFolder;
+            frmMOVESImport oFrm = ImportForm("1,Main St,1,0,0,0,0,0.5,21,4\n1,Main St,1,1,fast,0,0,0.5,21,4\n", out sFolder);
+
+            List<string> aTexts = CloseMessageBoxes(() => ((Button)oFrm.AcceptButton).PerformClick());
+
+            Assert.Equal(new[] { "Line #2: Speed value 'fast' not valid" }, aTexts);
+            Assert.False(File.Exists(Path.Combine(sFolder, "OP_MODE_run_SHORT.csv")));
+        }
     }
 }

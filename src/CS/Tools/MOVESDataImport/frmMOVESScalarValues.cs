@@ -582,7 +582,7 @@ namespace fendavia.MOVESDataImport
                     lProg = 0;
                     foreach (object oLinkID in hLinks.Keys)
                     {
-                        oFrm.SetProgress(System.Convert.ToInt32(lProg / lSize));
+                        oFrm.SetProgress(System.Convert.ToInt32(lProg * 100 / lSize));
                         lProg++;
 
                         int iLinkID = System.Convert.ToInt32(oLinkID);
@@ -609,7 +609,7 @@ namespace fendavia.MOVESDataImport
                 lProg = 0;
                 foreach (object oID in oMOVESOPModes.IDs)
                 {
-                    oFrm.SetProgress(System.Convert.ToInt32(lProg / lSize));
+                    oFrm.SetProgress(System.Convert.ToInt32(lProg * 100 / lSize));
                     lProg++;
   
                     MOVESOPMode oOPMode = oMOVESOPModes.OPMode(oID);
