@@ -103,7 +103,7 @@ namespace fendavia.MOVESDataImport.Tests
         {
             string sFolder;
             frmMOVESImport oFrm = ImportForm(
-                // hour 1, link 1: a passenger car idling, accelerating twice, braking; a truck cruising
+                // hour 1, link 1: a passenger car idling, accelerating twice, braking; a truck accelerating at 60 mph
                 "1,Main St,1,0,0,0,0,0.5,21,4\n" +
                 "1,Main St,1,1,10,2,0,0.5,21,4\n" +
                 "1,Main St,1,2,10,2,0,0.5,21,4\n" +
