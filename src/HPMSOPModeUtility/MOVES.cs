@@ -270,7 +270,7 @@ namespace fendavia.MOVESDataImport
                 double dVSP = ((mdTermA * dSpeedMPS)
                         + (mdTermB * System.Math.Pow(dSpeedMPS, 2))
                         + (mdTermC * System.Math.Pow(dSpeedMPS, 3))
-                        + (mdSourceMass * dSpeedMPS * dAccelerationMPS2)) / mdFixedMass;
+                        + (mdSourceMass * dSpeedMPS * (dAccelerationMPS2 + 9.81 * System.Math.Sin(System.Math.Atan(Grade / 100))))) / mdFixedMass;
                 return dVSP;
             }
         }
@@ -338,7 +338,7 @@ namespace fendavia.MOVESDataImport
                 }
                 try
                 {
-                    Speed = Convert.ToDouble(pVehTrajData[4]);
+                    Speed = Convert.ToDouble(pVehTrajData[4], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -346,7 +346,7 @@ namespace fendavia.MOVESDataImport
                 }
                 try
                 {
-                    Acceleration = Convert.ToDouble(pVehTrajData[5]);
+                    Acceleration = Convert.ToDouble(pVehTrajData[5], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -354,7 +354,7 @@ namespace fendavia.MOVESDataImport
                 }
                 try
                 {
-                    Grade = Convert.ToDouble(pVehTrajData[6]);
+                    Grade = Convert.ToDouble(pVehTrajData[6], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -362,7 +362,7 @@ namespace fendavia.MOVESDataImport
                 }
                 try
                 {
-                    LinkLength = Convert.ToDouble(pVehTrajData[7]);
+                    LinkLength = Convert.ToDouble(pVehTrajData[7], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {

@@ -53,12 +53,12 @@ namespace fendavia.MOVESDataImport
             sResult += "," + miCountyID;
             sResult += "," + miZoneID;
             sResult += "," + miRoadTypeID;
-            sResult += "," + mdLinkLength;
+            sResult += "," + mdLinkLength.ToString(System.Globalization.CultureInfo.InvariantCulture);
             sResult += "," + maVehicleIDs.Count;
-            sResult += "," + AverageSpeed;
+            sResult += "," + AverageSpeed.ToString(System.Globalization.CultureInfo.InvariantCulture);
             sResult += "," + msDescription.Replace(',',' '); // this is so the CSV is not hacked by people 
                 // that use commas in their link descriptions
-            sResult += "," + AverageGrade;
+            sResult += "," + AverageGrade.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sResult;
         }
 

@@ -58,7 +58,7 @@ namespace fendavia.MOVESDataImport
                     sResult += "," + aiPolProcessID;
                     sResult += "," + iOPMode;
                     long iCount = Convert.ToInt64(maOPModes[iOPMode]);
-                    sResult += "," + (1.0 * iCount / mlCount).ToString(); // opModeFraction
+                    sResult += "," + (1.0 * iCount / mlCount).ToString(System.Globalization.CultureInfo.InvariantCulture); // opModeFraction
                     oSummary.Add(sResult);
                 }
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -16,8 +17,8 @@ namespace fendavia.MOVESDataImport.Tests
         // The build's output folder, as Program hands it on (Application.StartupPath)
         static readonly string msAppPath = AppDomain.CurrentDomain.BaseDirectory;
 
-        // Runs act; every modal message box it shows is read and closed by a timer.
-        static List<string> CloseMessageBoxes(Action act)
+        // Runs act; every modal message box it shows is read and answered by a timer.
+        static List<string> CloseMessageBoxes(Action act, DialogResult eAnswer = DialogResult.OK)
         {
             List<string> aTexts = new List<string>();
             Timer oTimer = new Timer();
@@ -29,7 +30,7 @@ namespace fendavia.MOVESDataImport.Tests
                     if (oForm.GetType().Name == "MessageBoxForm" && oForm.Visible)
                     {
                         aTexts.Add((string)oForm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm));
-                        oForm.Close();
+                        oForm.DialogResult = eAnswer;
                     }
                 }
             };
@@ -101,9 +102,24 @@ namespace fendavia.MOVESDataImport.Tests
         [Fact]
         public void Import_WritesLinkHourAndOPModeFiles()
         {
+            // on a machine whose decimal separator is a comma; files keep the point
+            CultureInfo oCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                ImportWritesLinkHourAndOPModeFiles();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = oCulture;
+            }
+        }
+
+        void ImportWritesLinkHourAndOPModeFiles()
+        {
             string sFolder;
             frmMOVESImport oFrm = ImportForm(
-                // hour 1, link 1: a passenger car idling, accelerating twice, braking; a truck accelerating at 60 mph
+                // hour 1, link 1: a passenger car idling, accelerating twice, braking; a truck accelerating at 60 mph up a 3% grade
                 "1,Main St,1,0,0,0,0,0.5,21,4\n" +
                 "1,Main St,1,1,10,2,0,0.5,21,4\n" +
                 "1,Main St,1,2,10,2,0,0.5,21,4\n" +
@@ -133,7 +149,7 @@ namespace fendavia.MOVESDataImport.Tests
                 aExpected.Add("21,15,1," + iPolProcessID + ",0,0.25");
                 aExpected.Add("21,15,1," + iPolProcessID + ",1,0.25");
                 aExpected.Add("21,15,1," + iPolProcessID + ",13,0.5");
-                aExpected.Add("62,15,1," + iPolProcessID + ",37,1");
+                aExpected.Add("62,15,1," + iPolProcessID + ",38,1");
                 aExpected.Add("21,25,2," + iPolProcessID + ",13,1");
             }
             Assert.Equal(aExpected.OrderBy(s => s), aOPMode.Skip(1).OrderBy(s => s));
@@ -149,6 +165,22 @@ namespace fendavia.MOVESDataImport.Tests
 
             Assert.Equal(new[] { "Line #2: Speed value 'fast' not valid" }, aTexts);
             Assert.False(File.Exists(Path.Combine(sFolder, "OP_MODE_run_SHORT.csv")));
+            Assert.False(oFrm.IsDisposed); // left open to mend the file and try again
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), oForm => oForm is frmProgressBar);
+        }
+
+        [Fact]
+        public void Import_DecliningOverwriteKeepsFileAndWindow()
+        {
+            string sFolder;
+            frmMOVESImport oFrm = ImportForm("1,Main St,1,0,0,0,0,0.5,21,4\n", out sFolder);
+            File.WriteAllText(Path.Combine(sFolder, "OP_MODE_run_SHORT.csv"), "old");
+
+            List<string> aTexts = CloseMessageBoxes(() => ((Button)oFrm.AcceptButton).PerformClick(), DialogResult.No);
+
+            Assert.Equal(new[] { "OP Mode Export file '" + sFolder + "/OP_MODE_run_SHORT.csv' already exists. Overwrite?" }, aTexts);
+            Assert.Equal("old", File.ReadAllText(Path.Combine(sFolder, "OP_MODE_run_SHORT.csv")));
+            Assert.False(oFrm.IsDisposed);
         }
     }
 }

@@ -96,7 +96,7 @@ namespace fendavia.MOVESDataImport
                 double dRollingTermA = 0;
                 try
                 {
-                    dRollingTermA = System.Convert.ToDouble(fields[3]);
+                    dRollingTermA = System.Convert.ToDouble(fields[3], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -105,7 +105,7 @@ namespace fendavia.MOVESDataImport
                 double dRotatingTermB = 0;
                 try
                 {
-                    dRotatingTermB = System.Convert.ToDouble(fields[4]);
+                    dRotatingTermB = System.Convert.ToDouble(fields[4], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -114,7 +114,7 @@ namespace fendavia.MOVESDataImport
                 double dDragTermC = 0;
                 try
                 {
-                    dDragTermC = System.Convert.ToDouble(fields[5]);
+                    dDragTermC = System.Convert.ToDouble(fields[5], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -123,7 +123,7 @@ namespace fendavia.MOVESDataImport
                 double dSourceMass = 0;
                 try
                 {
-                    dSourceMass = System.Convert.ToDouble(fields[6]);
+                    dSourceMass = System.Convert.ToDouble(fields[6], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -132,7 +132,7 @@ namespace fendavia.MOVESDataImport
                 double dFixedMassFactor = 0;
                 try
                 {
-                    dFixedMassFactor = System.Convert.ToDouble(fields[7]);
+                    dFixedMassFactor = System.Convert.ToDouble(fields[7], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -460,10 +460,6 @@ namespace fendavia.MOVESDataImport
             {
                 MessageBox.Show(ex.Message, "MOVES", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            finally
-            {
-                this.Close();
-            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -549,6 +545,8 @@ namespace fendavia.MOVESDataImport
                         }
                         catch (Exception ex)
                         {
+                            oFile.Close();
+                            oFrm.Close();
                             throw new Exception("Line #" + lCnt + ": " + ex.Message);
                         }
                         oMOVESLinkHours.Add(oTrajectory);
