@@ -19,7 +19,7 @@ namespace fendavia.MOVESDataImport
         private string msDescription = "";
         private int miHighwayID = -1;
         private int miLinkID = -1;
-        private int mlRoadTypeID = -1;
+        private int miRoadTypeID = -1;
         private int miSourceTypeID = -1;
         private string msVehicleClass = "";
         private int miVehicleID = -1;
@@ -196,8 +196,8 @@ namespace fendavia.MOVESDataImport
         }
         public int RoadTypeID
         {
-            get { return mlRoadTypeID; }
-            set { mlRoadTypeID = value; }
+            get { return miRoadTypeID; }
+            set { miRoadTypeID = value; }
         }
         public double Speed
         {

@@ -31,10 +31,10 @@ namespace fendavia.MOVESDataImport
             int iOPMode = pMoves.OperatingModeID;
             if (maOPModes.ContainsKey(iOPMode))
             {
-                long iCount = Convert.ToInt64(maOPModes[iOPMode]);
-                iCount++;
+                long lCount = Convert.ToInt64(maOPModes[iOPMode]);
+                lCount++;
                 maOPModes.Remove(iOPMode);
-                maOPModes.Add(iOPMode, iCount);
+                maOPModes.Add(iOPMode, lCount);
             }
             else
             {
@@ -46,19 +46,19 @@ namespace fendavia.MOVESDataImport
         public List<string> OPMode(List<int> aPolProcessIDs)
         {
             List<string> oSummary = new List<string>();
-            for (int iPolProcessID = 0; iPolProcessID < aPolProcessIDs.Count; iPolProcessID++)
+            for (int i = 0; i < aPolProcessIDs.Count; i++)
             {
-                int aiPolProcessID = aPolProcessIDs[iPolProcessID];
+                int iPolProcessID = aPolProcessIDs[i];
                 foreach (object iOPMode in maOPModes.Keys)
                 {
                     string sResult = "";
                     sResult += miSourceTypeID;
                     sResult += "," + miHourDay;
                     sResult += "," + miLinkID;
-                    sResult += "," + aiPolProcessID;
+                    sResult += "," + iPolProcessID;
                     sResult += "," + iOPMode;
-                    long iCount = Convert.ToInt64(maOPModes[iOPMode]);
-                    sResult += "," + (1.0 * iCount / mlCount).ToString(System.Globalization.CultureInfo.InvariantCulture); // opModeFraction
+                    long lCount = Convert.ToInt64(maOPModes[iOPMode]);
+                    sResult += "," + (1.0 * lCount / mlCount).ToString(System.Globalization.CultureInfo.InvariantCulture); // opModeFraction
                     oSummary.Add(sResult);
                 }
             }
