@@ -298,8 +298,7 @@ namespace fendavia.MOVESDataImport
         {
             try
             {
-                string sVehTrajData = sLine;
-                string[] pVehTrajData = sVehTrajData.Split(',');
+                string[] pVehTrajData = sLine.Split(',');
                 if (pVehTrajData.GetLength(0) != 10)
                 {
                     throw new System.Exception("Invalid Trajectory line format");

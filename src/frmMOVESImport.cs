@@ -405,9 +405,7 @@ namespace fendavia.MOVESDataImport
                 return;
             }
 
-            string sFileBaseName = dialog.FileName;
-
-            ImportFilename = sFileBaseName;
+            ImportFilename = dialog.FileName;
         }
 
         private void btnExportFolder_Click(object sender, EventArgs e)
@@ -421,9 +419,7 @@ namespace fendavia.MOVESDataImport
                 return;
             }
 
-            string sFileBaseName = dialog.SelectedPath;
-
-            ExportFolder = sFileBaseName;
+            ExportFolder = dialog.SelectedPath;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -472,20 +468,14 @@ namespace fendavia.MOVESDataImport
         {
             try
             {
-                bool bOverwrite = false;
-
                 // Check in case file already exists
                 string sOPModeFileName = sMOVESFolder + "/OP_MODE_" + sMOVESBasename + "_SHORT.csv";
-                if (!bOverwrite && System.IO.File.Exists(sOPModeFileName))
+                if (System.IO.File.Exists(sOPModeFileName))
                 {
                     DialogResult ret = MessageBox.Show("OP Mode Export file '" + sOPModeFileName + "' already exists. Overwrite?", "MOVES", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (DialogResult.No == ret)
                     {
                         return false;
-                    }
-                    else
-                    {
-                        bOverwrite = true;
                     }
                 }
 
@@ -583,7 +573,6 @@ namespace fendavia.MOVESDataImport
                         oFrm.SetProgress(System.Convert.ToInt32(lProg * 100 / lSize));
                         lProg++;
 
-                        int iLinkID = System.Convert.ToInt32(oLinkID);
                         MOVESLink oL = (MOVESLink)hLinks[oLinkID];
                         string sRow = oL.LinkHour();
                         hourFile.WriteLine(sRow);
